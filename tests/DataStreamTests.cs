@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using TorteDex.SensorExplorer.Model;
 using Xunit;
 
@@ -30,6 +31,7 @@ namespace TorteDex.SensorExplorer.Tests
             Assert.False(Stream().Equals(Stream(index: 4)));
             Assert.False(Stream().Equals(null));
             Assert.False(Stream().Equals("{Temperature, System.Double, C, 3, S1}"));
+            Assert.Contains(Stream(), new HashSet<DataStream> { withOtherSource });
         }
     }
 }

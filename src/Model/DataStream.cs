@@ -390,10 +390,25 @@ namespace TorteDex.SensorExplorer.Model
             var other = (DataStream)obj;
             // Equality covers the five identity values. Source is left out, so two streams that
             // differ only in their attached Source object compare equal. Type is compared by
-            // reference, which holds for runtime Type objects. GetHashCode is not overridden to
-            // match, so hash-based collections fall back to reference hashing and may not find an
-            // equal stream.
+            // reference, which holds for runtime Type objects. GetHashCode hashes the same five
+            // values, so equal streams also match as keys in hash-based collections.
             return Name == other.Name && Type == other.Type && Units == other.Units && SourceId == other.SourceId && Index == other.Index;
+        }
+
+        /// <summary>
+        /// Serves as a hash function that agrees with Equals: it hashes the five identity values.
+        /// </summary>
+        /// <returns>A hash code for the current object.</returns>
+        public override int GetHashCode()
+        {
+            unchecked
+            {
+                var hash = Name == null ? 0 : Name.GetHashCode();
+                hash = hash * 31 + (Type == null ? 0 : Type.GetHashCode());
+                hash = hash * 31 + (Units == null ? 0 : Units.GetHashCode());
+                hash = hash * 31 + (SourceId == null ? 0 : SourceId.GetHashCode());
+                return hash * 31 + Index;
+            }
         }
     }
 }
